@@ -731,6 +731,7 @@ private void InitializeComponent()
  this.Name = "MainForm";
  this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
  this.Text = "Contoso探测器配置工具";
+ this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
  this.Load += new System.EventHandler(this.DectectorTool_Load);
  this.groupBox1.ResumeLayout(false);
  this.groupBox1.PerformLayout();

@@ -583,7 +583,10 @@ namespace DectectorTool
             }
             catch (Exception excp)
             {
-                MessageBox.Show(excp.ToString());
+                if (clientSocket.Connected)    //断开时中止的接收不提示
+                {
+                    MessageBox.Show(excp.ToString());
+                }
             }
         }
 

@@ -83,8 +83,11 @@ namespace DectectorTool.Tests
             });
         }
 
+        /// <summary>Clicks a button; one in the main window once no modal form holds the window disabled.</summary>
         public void Click(string name, Form form = null)
         {
+            if (form == null)
+                Wait(() => Ui(() => Form.Enabled));
             Ui(() => Get<Button>(name, form).PerformClick());
         }
 
@@ -108,7 +111,7 @@ namespace DectectorTool.Tests
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             Form.BeginInvoke(open);
             Form modal = Wait(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !before.Contains(f)));
-            Assert.NotNull(modal);
+            Assert.True(modal != null, Forms());
             return modal;
         }
 
@@ -122,10 +125,16 @@ namespace DectectorTool.Tests
             return text;
         }
 
+        /// <summary>The forms open, with a message box's text: what held a test up.</summary>
+        public static string Forms()
+        {
+            return string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)));
+        }
+
         public void WaitLog(string text)
         {
             Wait(() => Log.Contains(text));
-            Assert.Contains(text, Log);
+            Assert.True(Log.Contains(text), "no " + text + " in the log:\n" + Log + "\nforms open: " + Forms());
         }
 
         /// <summary>Polls for up to 15 s; returns what was found, or the default.</summary>

@@ -51,7 +51,7 @@ namespace DectectorTool.Tests
                 app.Set("cmbStopBits", "2", dialog);
                 app.Click("btnOK", dialog);
 
-                App.Wait(() => !app.Ui(() => dialog.Visible));
+                App.Wait(() => app.Ui(() => app.Form.Enabled));
                 Assert.Equal(new[] { "/dev/ttyUSB7", "19200", "7", "2" },
                     new[] { MainForm.strPortName, MainForm.strBaudRate, MainForm.strDataBits, MainForm.strStopBits });
                 SerialPort port = app.Ui(() => app.Port);

@@ -94,6 +94,7 @@ namespace DectectorTool.Tests
                 app.WaitLog("（ID=7） 已被恢复出厂设置");
                 app.Click("btnGetStatus");
                 app.WaitLog("延时为 30 秒");
+                app.WaitLog("灵敏度为 4");
             }
         }
 
@@ -124,7 +125,7 @@ namespace DectectorTool.Tests
             using (App app = new App())
             {
                 Timer heartbeat = (Timer)typeof(MainForm).GetField("CheckStatusTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.Form);
-                app.Ui(() => heartbeat.Interval = 500);
+                app.Ui(() => heartbeat.Interval = 1000);
                 app.Set("tbBusID", "7");
                 app.Set("txbIPPort", "1");
                 Assert.Equal("连接TCP服务端失败", app.Message(() => app.Click("btnNetworkConnect")));
@@ -136,6 +137,7 @@ namespace DectectorTool.Tests
 
                 app.WaitLog("发送:心跳数据包");
                 gateway.WaitFor("recv 55 CA 08 07 03 00 16 00 00 A5 B6");
+                app.WaitLog("温度:25 ℃");
             }
         }
 

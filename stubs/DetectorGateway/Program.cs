@@ -119,8 +119,9 @@ namespace DetectorGateway
             }
             if (op == 0x06 && reg == 0x01)
             {
-                registers[value & 0xff] = registers[id];
+                int[] moved = registers[id];
                 registers[id] = Defaults();
+                registers[value & 0xff] = moved;
                 Report(value & 0xff, op, reg, 0xfeef);
                 return;
             }

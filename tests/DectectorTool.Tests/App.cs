@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using DectectorTool;
 using Xunit;
 
 // One window at a time: every test drives the program's own message loop.
@@ -75,11 +74,12 @@ namespace DectectorTool.Tests
         {
             Ui(() =>
             {
-                ComboBox combo = Get<Control>(name, form) as ComboBox;
+                Control control = Get<Control>(name, form);
+                ComboBox combo = control as ComboBox;
                 if (combo != null && combo.DropDownStyle == ComboBoxStyle.DropDownList)
                     combo.SelectedItem = value;
                 else
-                    Get<Control>(name, form).Text = value;
+                    control.Text = value;
             });
         }
 
@@ -119,7 +119,7 @@ namespace DectectorTool.Tests
         public string Message(Action open)
         {
             Form box = Open(open);
-            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            string text = MessageText(box);
             box.Invoke(new Action(box.Close));
             Wait(() => !Application.OpenForms.Cast<Form>().Contains(box));
             return text;
@@ -128,7 +128,14 @@ namespace DectectorTool.Tests
         /// <summary>The forms open, with a message box's text: what held a test up.</summary>
         public static string Forms()
         {
-            return string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)));
+            return string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + MessageText(f)));
+        }
+
+        /// <summary>The text of Mono's message box form; null for another form.</summary>
+        private static string MessageText(Form form)
+        {
+            FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null ? null : (string)field.GetValue(form);
         }
 
         public void WaitLog(string text)

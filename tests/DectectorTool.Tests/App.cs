@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +20,7 @@ namespace DectectorTool.Tests
     {
         public readonly MainForm Form;
         private readonly Thread thread;
+        private readonly Dictionary<Form, IAsyncResult> openedBy = new Dictionary<Form, IAsyncResult>();
 
         public App()
         {
@@ -83,11 +85,8 @@ namespace DectectorTool.Tests
             });
         }
 
-        /// <summary>Clicks a button; one in the main window once no modal form holds the window disabled.</summary>
         public void Click(string name, Form form = null)
         {
-            if (form == null)
-                Wait(() => Ui(() => Form.Enabled));
             Ui(() => Get<Button>(name, form).PerformClick());
         }
 
@@ -109,10 +108,17 @@ namespace DectectorTool.Tests
         public Form Open(Action open)
         {
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            Form.BeginInvoke(open);
+            IAsyncResult done = Form.BeginInvoke(open);
             Form modal = Wait(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !before.Contains(f)));
             Assert.True(modal != null, Forms());
+            openedBy[modal] = done;
             return modal;
+        }
+
+        /// <summary>Waits until what opened a modal form has finished, the form closed.</summary>
+        public void Finished(Form modal)
+        {
+            Assert.True(openedBy[modal].AsyncWaitHandle.WaitOne(20000), Forms());
         }
 
         /// <summary>Does what shows a message box, on whichever thread shows it, closes the box and returns its text.</summary>
@@ -121,7 +127,7 @@ namespace DectectorTool.Tests
             Form box = Open(open);
             string text = MessageText(box);
             box.Invoke(new Action(box.Close));
-            Wait(() => !Application.OpenForms.Cast<Form>().Contains(box));
+            Finished(box);
             return text;
         }
 

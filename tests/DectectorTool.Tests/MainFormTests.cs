@@ -51,7 +51,7 @@ namespace DectectorTool.Tests
                 app.Set("cmbStopBits", "2", dialog);
                 app.Click("btnOK", dialog);
 
-                App.Wait(() => app.Ui(() => app.Form.Enabled));
+                app.Finished(dialog);
                 Assert.Equal(new[] { "/dev/ttyUSB7", "19200", "7", "2" },
                     new[] { MainForm.strPortName, MainForm.strBaudRate, MainForm.strDataBits, MainForm.strStopBits });
                 SerialPort port = app.Ui(() => app.Port);
@@ -88,7 +88,8 @@ namespace DectectorTool.Tests
 
                 app.Click("btnOK", about);
 
-                Assert.True(App.Wait(() => about.IsDisposed || !app.Ui(() => about.Visible)));
+                app.Finished(about);
+                Assert.False(app.Ui(() => about.Visible));
             }
         }
     }

@@ -17,6 +17,7 @@ namespace DectectorTool.Tests
             Form dialog = app.Open(() => app.Menu("设置", "串口"));
             app.Set("cmbPortName", name, dialog);
             app.Click("btnOK", dialog);
+            app.Finished(dialog);
         }
 
         [Fact]

@@ -37,6 +37,7 @@ namespace DectectorTool.Tests
                     app.Set("tbBusID", "7");
                     app.Set("tbDelay", "600");
                     app.Click("btnSetDelay");
+                    gateway.WaitFor("recv 55 CA 08 07 06 00 67 02 58 A5 B6");
                     gateway.WaitFor("send 55 AC 08 07 06 00 67 02 58 A5 B6");
                     app.Form.sp_DataReceived(app.Port, null);
 

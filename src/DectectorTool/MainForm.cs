@@ -514,7 +514,14 @@ namespace DectectorTool
                 MessageBox.Show(strIP);
                 return;
             }
-            IPPort = Convert.ToInt32(txbIPPort.Text);
+            int iPort;
+            bool isNumberic = int.TryParse(txbIPPort.Text, out iPort);
+            if ((isNumberic == false) || (iPort < IPEndPoint.MinPort) || (iPort > IPEndPoint.MaxPort))
+            {
+                MessageBox.Show("端口必须是0到65535之间的数字");
+                return;
+            }
+            IPPort = iPort;
 
             clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 

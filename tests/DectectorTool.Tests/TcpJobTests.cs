@@ -183,10 +183,14 @@ namespace DectectorTool.Tests
         }
 
         [Fact]
-        public void An_empty_ip_or_port_is_refused()
+        public void An_empty_ip_or_a_bad_port_is_refused()
         {
             using (App app = new App())
             {
+                app.Set("txbIPPort", "port");
+                Assert.Equal("端口必须是0到65535之间的数字", app.Message(() => app.Click("btnNetworkConnect")));
+                app.Set("txbIPPort", "65536");
+                Assert.Equal("端口必须是0到65535之间的数字", app.Message(() => app.Click("btnNetworkConnect")));
                 app.Set("txbIPPort", "");
                 Assert.Equal("请填写端口", app.Message(() => app.Click("btnNetworkConnect")));
                 app.Set("txbIP", "");

@@ -72,7 +72,7 @@ namespace DectectorTool
             if (!CheckSerialPortOpen())
             {
                 MessageBox.Show("串口连接错误！");
-                Initialize();
+                BeginInvoke(new MethodInvoker(Initialize));
                 return;
             }
 
@@ -540,6 +540,11 @@ namespace DectectorTool
 
         public void ConnectComplete(IAsyncResult ar)
         {
+            if (InvokeRequired)    //在界面线程上处理
+            {
+                BeginInvoke(new AsyncCallback(ConnectComplete), ar);
+                return;
+            }
             if (clientSocket.Connected)
             {
                 try
@@ -1030,6 +1035,11 @@ namespace DectectorTool
         private void WriteLog(string str)
         {
             string message = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + str + "\r\n";
+            if (tbLog.InvokeRequired)    //接收线程的日志交给界面线程
+            {
+                tbLog.BeginInvoke(new Action<string>(tbLog.AppendText), message);
+                return;
+            }
             tbLog.AppendText(message);
         }
 

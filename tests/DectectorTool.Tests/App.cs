@@ -22,12 +22,21 @@ namespace DectectorTool.Tests
         private readonly Thread thread;
         private readonly Dictionary<Form, IAsyncResult> openedBy = new Dictionary<Form, IAsyncResult>();
 
+        /// <summary>Set when the log or the 断开 button changes on a thread other than the window's.</summary>
+        public bool ChangedOffThread;
+
         public App()
         {
             thread = new Thread(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null));
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Form = Wait(() => Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.Visible));
+            EventHandler check = (sender, e) => ChangedOffThread |= Thread.CurrentThread != thread;
+            Ui(() =>
+            {
+                Get<Control>("tbLog").TextChanged += check;
+                Get<Control>("btnNetworkDisconnect").EnabledChanged += check;
+            });
         }
 
         public SerialPort Port

@@ -26,6 +26,7 @@ namespace DectectorTool.Tests
                 app.WaitLog("网关的SN号为:NV45500001");
                 Assert.True(App.Wait(() => app.Enabled("btnNetworkDisconnect")));
                 Assert.False(app.Enabled("btnNetworkConnect"));
+                Assert.False(app.ChangedOffThread);
                 Assert.Equal("请先关闭网口", app.Message(() => app.Set("cmbConmunicationType", "串口")));
 
                 app.Click("btnNetworkDisconnect");
@@ -153,6 +154,7 @@ namespace DectectorTool.Tests
                 app.Click("btnSetDelay");
                 app.WaitLog("发送:55 CA 08 07 06 00 67 02 58 A5 B6");
                 app.WaitLog("收到:55 AC 08 07 06 00 67 02 58 A5 B6");
+                Assert.False(app.ChangedOffThread);
 
                 app.Menu("设置", "调试模式", "关闭");
                 app.WaitLog("调试模式已关闭");

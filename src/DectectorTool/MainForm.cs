@@ -576,6 +576,18 @@ namespace DectectorTool
                 if (clientSocket.Connected)
                 {
                     int recieveLength = clientSocket.EndReceive(ar);    //接收长度
+                    if (recieveLength == 0)    //网关已断开连接
+                    {
+                        BeginInvoke(new Action(() =>
+                        {
+                            if (clientSocket.Connected)
+                            {
+                                WriteLog("网关模块已断开");
+                                btnNetworkDisconnect_Click(this, EventArgs.Empty);
+                            }
+                        }));
+                        return;
+                    }
                     byte[] buf = new byte[recieveLength];
                     for (int i = 0; i < recieveLength; i++)
                     {

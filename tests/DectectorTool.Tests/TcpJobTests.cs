@@ -37,6 +37,22 @@ namespace DectectorTool.Tests
         }
 
         [Fact]
+        public void A_link_that_the_gateway_closes_is_logged_and_can_be_made_again()
+        {
+            Gateway gateway = new Gateway();
+            using (App app = Connect(gateway))
+            {
+                app.WaitLog("网关的SN号为");
+                gateway.Dispose();
+
+                app.WaitLog("网关模块已断开");
+                Assert.True(app.Enabled("btnNetworkConnect"));
+                Assert.False(app.Enabled("btnNetworkDisconnect"));
+                Assert.False(app.ChangedOffThread);
+            }
+        }
+
+        [Fact]
         public void Reading_parameters_fills_the_six_boxes()
         {
             using (Gateway gateway = new Gateway())

@@ -99,17 +99,20 @@ namespace DectectorTool
 
         private void RemoveBufToRAMBuffer(byte[] buf, int length)
         {
-            int start = RAMBufferLength;
-            int count = Math.Min(Math.Min(length, buf.Length), RAMBuffer.Length - start);
-            if (count <= 0)
+            lock (RAMBuffer)    //接收线程与RAMBufferferTimer共用缓存
             {
-                return;
+                int start = RAMBufferLength;
+                int count = Math.Min(Math.Min(length, buf.Length), RAMBuffer.Length - start);
+                if (count <= 0)
+                {
+                    return;
+                }
+                for (int i = 0; i < count; i++)
+                {
+                    RAMBuffer[start + i] = buf[i];
+                }
+                RAMBufferLength = start + count;
             }
-            for (int i = 0; i < count; i++)
-            {
-                RAMBuffer[start + i] = buf[i];
-            }
-            RAMBufferLength = start + count;
         }
 
         private void TranslateData()
@@ -410,10 +413,12 @@ namespace DectectorTool
 
         private void RAMBufferferTimer_Click(object sender, EventArgs e)
         {
-
-            if (CheckRAMBuffer())
+            lock (RAMBuffer)
             {
-                TranslateData();
+                if (CheckRAMBuffer())
+                {
+                    TranslateData();
+                }
             }
         }
 

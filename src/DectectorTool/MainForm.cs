@@ -485,7 +485,7 @@ namespace DectectorTool
                 }
                 else
                 {
-                    return Dns.GetHostEntry(hostname).AddressList[0].ToString();
+                    return Array.Find(Dns.GetHostEntry(hostname).AddressList, a => a.AddressFamily == AddressFamily.InterNetwork).ToString();    //套接字为IPv4
                 }
             }
             catch (Exception)

@@ -186,9 +186,9 @@ namespace DectectorTool
         private bool CheckRAMBuffer()
         {
             bool flag = false;
-            for (int i = 0; i < 1024; i++)
+            for (int i = 0; i < RAMBuffer.Length; i++)
             {
-                if (RAMBuffer[i] > 0x00 && RAMBuffer[i] <= 255)
+                if (RAMBuffer[i] > 0x00)
                 {
                     flag = true;
                     break;
@@ -215,9 +215,7 @@ namespace DectectorTool
             {
                 if (buffer[0] == 0x0d && buffer[1] == 0x0a && buffer[2] == 0x2b && buffer[3] == 0x4f)    //网关返回sn号
                 {
-                    byte[] sn = new byte[18];
-                    sn = buffer;
-                    string strSN = Encoding.ASCII.GetString(sn, 0, 18).Substring(6, 10).Trim();
+                    string strSN = Encoding.ASCII.GetString(buffer, 0, 18).Substring(6, 10).Trim();
                     WriteLog("网关的SN号为:" + strSN);
                 }
                 else if (buffer[5] == 0x00 && buffer[6] == 0x14)
@@ -888,7 +886,7 @@ namespace DectectorTool
                 {
                     WriteLog("发送:" + ToHexString(setSensitive));
                 }
-                WriteLog("发送:将探测器（ID=" + iTextValue.ToString() + "）灵敏度设置为 " + cbSensitive.Text.ToString());
+                WriteLog("发送:将探测器（ID=" + iTextValue.ToString() + "）灵敏度设置为 " + cbSensitive.Text);
             }
         }
 
@@ -930,7 +928,7 @@ namespace DectectorTool
                 {
                     WriteLog("发送:" + ToHexString(setDelay));
                 }
-                WriteLog("发送:将探测器（ID=" + busID.ToString() + "）延时设置为 " + tbDelay.Text.ToString());
+                WriteLog("发送:将探测器（ID=" + busID.ToString() + "）延时设置为 " + tbDelay.Text);
             }
         }
 
@@ -974,7 +972,7 @@ namespace DectectorTool
                 {
                     WriteLog("发送:" + ToHexString(setLux));
                 }
-                WriteLog("发送:将探测器（ID=" + busID.ToString() + "）光感" + cbEableLux.Text.ToString());
+                WriteLog("发送:将探测器（ID=" + busID.ToString() + "）光感" + cbEableLux.Text);
             }
         }
 
@@ -1018,7 +1016,7 @@ namespace DectectorTool
                 {
                     WriteLog("发送:" + ToHexString(setMaxLux));
                 }
-                WriteLog("发送:将探测器（ID=" + busID.ToString() + "）照度阈值设置为 " + tbMaxLux.Text.ToString());
+                WriteLog("发送:将探测器（ID=" + busID.ToString() + "）照度阈值设置为 " + tbMaxLux.Text);
             }
         }
 
@@ -1051,7 +1049,7 @@ namespace DectectorTool
 
         private void WriteLog(string str)
         {
-            string message = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + str + "\r\n";
+            string message = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + str + "\r\n";
             if (tbLog.InvokeRequired)    //接收线程的日志交给界面线程
             {
                 tbLog.BeginInvoke(new Action<string>(tbLog.AppendText), message);
@@ -1079,7 +1077,7 @@ namespace DectectorTool
                 sp.PortName = strPortName;
                 sp.BaudRate = Int32.Parse(strBaudRate);
                 sp.DataBits = Int32.Parse(strDataBits);
-                sp.StopBits = (System.IO.Ports.StopBits)Int32.Parse(strStopBits);
+                sp.StopBits = (StopBits)Int32.Parse(strStopBits);
                 sp.ReadTimeout = 50;
             }
         }

@@ -38,7 +38,7 @@ private void InitializeComponent()
  this.label3 = new System.Windows.Forms.Label();
  this.btnClearData = new System.Windows.Forms.Button();
  this.CheckStatusTimer = new System.Windows.Forms.Timer(this.components);
- this.RAMBufferferTimer = new System.Windows.Forms.Timer(this.components);
+ this.RAMBufferTimer = new System.Windows.Forms.Timer(this.components);
  this.groupBox1 = new System.Windows.Forms.GroupBox();
  this.label14 = new System.Windows.Forms.Label();
  this.btnSetMaxLux = new System.Windows.Forms.Button();
@@ -171,10 +171,10 @@ private void InitializeComponent()
  this.CheckStatusTimer.Interval = 120000;
  this.CheckStatusTimer.Tick += new System.EventHandler(this.CheckStatusTimer_Tick);
  // 
- // RAMBufferferTimer
+ // RAMBufferTimer
  // 
- this.RAMBufferferTimer.Interval = 20;
- this.RAMBufferferTimer.Tick += new System.EventHandler(this.RAMBufferferTimer_Click);
+ this.RAMBufferTimer.Interval = 20;
+ this.RAMBufferTimer.Tick += new System.EventHandler(this.RAMBufferTimer_Tick);
  // 
  // groupBox1
  // 
@@ -757,7 +757,7 @@ private void InitializeComponent()
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button btnClearData;
         private System.Windows.Forms.Timer CheckStatusTimer;
-        private System.Windows.Forms.Timer RAMBufferferTimer;
+        private System.Windows.Forms.Timer RAMBufferTimer;
         public System.Windows.Forms.Button btnOpenSerial;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label4;

@@ -99,7 +99,7 @@ namespace DectectorTool
 
         private void RemoveBufToRAMBuffer(byte[] buf, int length)
         {
-            lock (RAMBuffer)    //接收线程与RAMBufferferTimer共用缓存
+            lock (RAMBuffer)    //接收线程与RAMBufferTimer共用缓存
             {
                 int start = RAMBufferLength;
                 int count = Math.Min(Math.Min(length, buf.Length), RAMBuffer.Length - start);
@@ -320,7 +320,7 @@ namespace DectectorTool
                 sp.Open();
                 btnOpenSerial.Enabled = false;
                 btnCloseSerial.Enabled = true;
-                RAMBufferferTimer.Enabled = true;
+                RAMBufferTimer.Enabled = true;
             }
             catch (Exception ex)
             {
@@ -409,7 +409,7 @@ namespace DectectorTool
             }
         }
 
-        private void RAMBufferferTimer_Click(object sender, EventArgs e)
+        private void RAMBufferTimer_Tick(object sender, EventArgs e)
         {
             lock (RAMBuffer)
             {
@@ -532,7 +532,7 @@ namespace DectectorTool
             try
             {
                 clientSocket.BeginConnect(ep, new AsyncCallback(ConnectComplete), clientSocket);
-                RAMBufferferTimer.Enabled = true;
+                RAMBufferTimer.Enabled = true;
             }
             catch (SocketException excp)
             {

@@ -32,7 +32,7 @@ namespace DectectorTool
         private byte[] RAMBuffer = new byte[1024];
         private byte[] cmdPCToPanel = new byte[37];
         private Socket clientSocket;
-        private byte[] SockeBuffer = new byte[1024];
+        private byte[] SocketBuffer = new byte[1024];
         public List<CheckBox> cbArray = new List<CheckBox>();
 
         public MainForm()
@@ -94,10 +94,10 @@ namespace DectectorTool
                 requestConnectCounter = 0;
             }
 
-            RemoveBufToRAMBuffer(buf, n);
+            AppendBufToRAMBuffer(buf, n);
         }
 
-        private void RemoveBufToRAMBuffer(byte[] buf, int length)
+        private void AppendBufToRAMBuffer(byte[] buf, int length)
         {
             lock (RAMBuffer)    //接收线程与RAMBufferTimer共用缓存
             {
@@ -553,7 +553,7 @@ namespace DectectorTool
                 try
                 {
                     WriteLog("连接TCP服务端成功");
-                    clientSocket.BeginReceive(SockeBuffer, 0, SockeBuffer.Length, SocketFlags.None, new AsyncCallback(RecievedComplete), clientSocket);
+                    clientSocket.BeginReceive(SocketBuffer, 0, SocketBuffer.Length, SocketFlags.None, new AsyncCallback(RecievedComplete), clientSocket);
                 }
                 catch (Exception excp)
                 {
@@ -594,7 +594,7 @@ namespace DectectorTool
                     byte[] buf = new byte[recieveLength];
                     for (int i = 0; i < recieveLength; i++)
                     {
-                        buf[i] = SockeBuffer[i];
+                        buf[i] = SocketBuffer[i];
                     }
 
                     Control.CheckForIllegalCrossThreadCalls = false;
@@ -603,8 +603,8 @@ namespace DectectorTool
                     if (debug)
                         WriteLog("收到:" + ToHexString(buf));
 
-                    RemoveBufToRAMBuffer(buf, recieveLength);
-                    clientSocket.BeginReceive(SockeBuffer, 0, SockeBuffer.Length, SocketFlags.None, new AsyncCallback(RecievedComplete), clientSocket);
+                    AppendBufToRAMBuffer(buf, recieveLength);
+                    clientSocket.BeginReceive(SocketBuffer, 0, SocketBuffer.Length, SocketFlags.None, new AsyncCallback(RecievedComplete), clientSocket);
 
                 }
             }

@@ -50,7 +50,7 @@ private void InitializeComponent()
  this.label2 = new System.Windows.Forms.Label();
  this.cbEableLux = new System.Windows.Forms.ComboBox();
  this.tbDelay = new System.Windows.Forms.TextBox();
- this.tbnReset = new System.Windows.Forms.Button();
+ this.btnReset = new System.Windows.Forms.Button();
  this.btnSetDelay = new System.Windows.Forms.Button();
  this.btnSetSensitive = new System.Windows.Forms.Button();
  this.label10 = new System.Windows.Forms.Label();
@@ -188,7 +188,7 @@ private void InitializeComponent()
  this.groupBox1.Controls.Add(this.label2);
  this.groupBox1.Controls.Add(this.cbEableLux);
  this.groupBox1.Controls.Add(this.tbDelay);
- this.groupBox1.Controls.Add(this.tbnReset);
+ this.groupBox1.Controls.Add(this.btnReset);
  this.groupBox1.Controls.Add(this.btnSetDelay);
  this.groupBox1.Controls.Add(this.btnSetSensitive);
  this.groupBox1.Controls.Add(this.label10);
@@ -294,15 +294,15 @@ private void InitializeComponent()
  this.tbDelay.Size = new System.Drawing.Size(73, 21);
  this.tbDelay.TabIndex = 66;
  // 
- // tbnReset
+ // btnReset
  // 
- this.tbnReset.Location = new System.Drawing.Point(376, 173);
- this.tbnReset.Name = "tbnReset";
- this.tbnReset.Size = new System.Drawing.Size(114, 25);
- this.tbnReset.TabIndex = 65;
- this.tbnReset.Text = "恢复出厂";
- this.tbnReset.UseVisualStyleBackColor = true;
- this.tbnReset.Click += new System.EventHandler(this.tbnReset_Click);
+ this.btnReset.Location = new System.Drawing.Point(376, 173);
+ this.btnReset.Name = "btnReset";
+ this.btnReset.Size = new System.Drawing.Size(114, 25);
+ this.btnReset.TabIndex = 65;
+ this.btnReset.Text = "恢复出厂";
+ this.btnReset.UseVisualStyleBackColor = true;
+ this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
  // 
  // btnSetDelay
  // 
@@ -731,7 +731,7 @@ private void InitializeComponent()
  this.Name = "MainForm";
  this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
  this.Text = "Contoso探测器配置工具";
- this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+ this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
  this.Load += new System.EventHandler(this.DectectorTool_Load);
  this.groupBox1.ResumeLayout(false);
  this.groupBox1.PerformLayout();
@@ -778,7 +778,7 @@ private void InitializeComponent()
         private System.Windows.Forms.TextBox tbBusID1;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tbBusID2;
-        private System.Windows.Forms.Button tbnReset;
+        private System.Windows.Forms.Button btnReset;
         private System.Windows.Forms.Button btnSetDelay;
         private System.Windows.Forms.Button btnSetSensitive;
         private System.Windows.Forms.Label label10;

@@ -359,7 +359,7 @@ namespace DectectorTool
             return hexString;
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             sp.Close();
         }
@@ -1020,7 +1020,7 @@ namespace DectectorTool
             }
         }
 
-        private void tbnReset_Click(object sender, EventArgs e)
+        private void btnReset_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(tbBusID.Text))
             {

@@ -105,7 +105,7 @@ namespace DectectorTool.Tests
                 app.Click("btnSetDelay");
                 app.WaitLog("延时为 600 秒");
 
-                app.Click("tbnReset");
+                app.Click("btnReset");
 
                 gateway.WaitFor("recv 55 CA 08 07 06 00 AA A5 5A A5 B6");
                 app.WaitLog("（ID=7） 已被恢复出厂设置");

@@ -48,7 +48,7 @@ private void InitializeComponent()
  this.label9 = new System.Windows.Forms.Label();
  this.btnSetLux = new System.Windows.Forms.Button();
  this.label2 = new System.Windows.Forms.Label();
- this.cbEableLux = new System.Windows.Forms.ComboBox();
+ this.cbEnableLux = new System.Windows.Forms.ComboBox();
  this.tbDelay = new System.Windows.Forms.TextBox();
  this.btnReset = new System.Windows.Forms.Button();
  this.btnSetDelay = new System.Windows.Forms.Button();
@@ -88,7 +88,7 @@ private void InitializeComponent()
  this.label16 = new System.Windows.Forms.Label();
  this.label15 = new System.Windows.Forms.Label();
  this.tbReadMaxLux = new System.Windows.Forms.TextBox();
- this.tbReadEableLux = new System.Windows.Forms.TextBox();
+ this.tbReadEnableLux = new System.Windows.Forms.TextBox();
  this.tbReadDelay = new System.Windows.Forms.TextBox();
  this.tbReadSensertive = new System.Windows.Forms.TextBox();
  this.tbReadLux = new System.Windows.Forms.TextBox();
@@ -186,7 +186,7 @@ private void InitializeComponent()
  this.groupBox1.Controls.Add(this.label9);
  this.groupBox1.Controls.Add(this.btnSetLux);
  this.groupBox1.Controls.Add(this.label2);
- this.groupBox1.Controls.Add(this.cbEableLux);
+ this.groupBox1.Controls.Add(this.cbEnableLux);
  this.groupBox1.Controls.Add(this.tbDelay);
  this.groupBox1.Controls.Add(this.btnReset);
  this.groupBox1.Controls.Add(this.btnSetDelay);
@@ -275,17 +275,17 @@ private void InitializeComponent()
  this.label2.TabIndex = 68;
  this.label2.Text = "光感";
  // 
- // cbEableLux
+ // cbEnableLux
  // 
- this.cbEableLux.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
- this.cbEableLux.FormattingEnabled = true;
- this.cbEableLux.Items.AddRange(new object[] {
+ this.cbEnableLux.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+ this.cbEnableLux.FormattingEnabled = true;
+ this.cbEnableLux.Items.AddRange(new object[] {
             "禁用",
             "启用"});
- this.cbEableLux.Location = new System.Drawing.Point(69, 113);
- this.cbEableLux.Name = "cbEableLux";
- this.cbEableLux.Size = new System.Drawing.Size(73, 20);
- this.cbEableLux.TabIndex = 67;
+ this.cbEnableLux.Location = new System.Drawing.Point(69, 113);
+ this.cbEnableLux.Name = "cbEnableLux";
+ this.cbEnableLux.Size = new System.Drawing.Size(73, 20);
+ this.cbEnableLux.TabIndex = 67;
  // 
  // tbDelay
  // 
@@ -573,7 +573,7 @@ private void InitializeComponent()
  this.groupBox2.Controls.Add(this.label16);
  this.groupBox2.Controls.Add(this.label15);
  this.groupBox2.Controls.Add(this.tbReadMaxLux);
- this.groupBox2.Controls.Add(this.tbReadEableLux);
+ this.groupBox2.Controls.Add(this.tbReadEnableLux);
  this.groupBox2.Controls.Add(this.tbReadDelay);
  this.groupBox2.Controls.Add(this.tbReadSensertive);
  this.groupBox2.Controls.Add(this.tbReadLux);
@@ -656,12 +656,12 @@ private void InitializeComponent()
  this.tbReadMaxLux.Size = new System.Drawing.Size(143, 21);
  this.tbReadMaxLux.TabIndex = 78;
  // 
- // tbReadEableLux
+ // tbReadEnableLux
  // 
- this.tbReadEableLux.Location = new System.Drawing.Point(318, 28);
- this.tbReadEableLux.Name = "tbReadEableLux";
- this.tbReadEableLux.Size = new System.Drawing.Size(143, 21);
- this.tbReadEableLux.TabIndex = 77;
+ this.tbReadEnableLux.Location = new System.Drawing.Point(318, 28);
+ this.tbReadEnableLux.Name = "tbReadEnableLux";
+ this.tbReadEnableLux.Size = new System.Drawing.Size(143, 21);
+ this.tbReadEnableLux.TabIndex = 77;
  // 
  // tbReadDelay
  // 
@@ -793,7 +793,7 @@ private void InitializeComponent()
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Button btnSetLux;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.ComboBox cbEableLux;
+        private System.Windows.Forms.ComboBox cbEnableLux;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Button btnSetMaxLux;
@@ -803,7 +803,7 @@ private void InitializeComponent()
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.TextBox tbReadTemprature;
         private System.Windows.Forms.TextBox tbReadMaxLux;
-        private System.Windows.Forms.TextBox tbReadEableLux;
+        private System.Windows.Forms.TextBox tbReadEnableLux;
         private System.Windows.Forms.TextBox tbReadDelay;
         private System.Windows.Forms.TextBox tbReadSensertive;
         private System.Windows.Forms.TextBox tbReadLux;

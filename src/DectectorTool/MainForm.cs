@@ -299,7 +299,7 @@ namespace DectectorTool
                      }
 
                      WriteLog("收到:探测器（ID=" + buffer[3].ToString() + "） 光感被设置为 " + enableLux);
-                     tbReadEableLux.Text = enableLux;
+                     tbReadEnableLux.Text = enableLux;
                  }
                  else if (buffer[1] == 0xac && buffer[7] == 0x5a && buffer[8] == 0xa5)
                  {
@@ -947,17 +947,17 @@ namespace DectectorTool
                 return;
             }
 
-            if (string.IsNullOrEmpty(cbEableLux.Text))
+            if (string.IsNullOrEmpty(cbEnableLux.Text))
             {
                 MessageBox.Show("请选择光照选项（禁用/启用）");
                 return;
             }
             int iEnableLux = 0;
-            if (cbEableLux.Text == "启用")
+            if (cbEnableLux.Text == "启用")
             {
                 iEnableLux = 1;
             }
-            else if (cbEableLux.Text == "禁用")
+            else if (cbEnableLux.Text == "禁用")
             {
                 iEnableLux = 2;
             }
@@ -972,7 +972,7 @@ namespace DectectorTool
                 {
                     WriteLog("发送:" + ToHexString(setLux));
                 }
-                WriteLog("发送:将探测器（ID=" + busID.ToString() + "）光感" + cbEableLux.Text);
+                WriteLog("发送:将探测器（ID=" + busID.ToString() + "）光感" + cbEnableLux.Text);
             }
         }
 

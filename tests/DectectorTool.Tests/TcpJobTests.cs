@@ -66,7 +66,7 @@ namespace DectectorTool.Tests
                 Assert.Equal("30 秒", app.Text("tbReadDelay"));
                 Assert.Equal("120 lux", app.Text("tbReadLux"));
                 Assert.Equal("25 ℃", app.Text("tbReadTemprature"));
-                Assert.Equal("启用", app.Text("tbReadEableLux"));
+                Assert.Equal("启用", app.Text("tbReadEnableLux"));
                 Assert.Equal("300 Lux", app.Text("tbReadMaxLux"));
                 Assert.Equal("4", app.Text("tbReadSensertive"));
             }
@@ -76,7 +76,7 @@ namespace DectectorTool.Tests
         [InlineData("tbBusID2", "9", "btnSetBusID", "01 00 09", "探测器ID已被设置为 9", null, null)]
         [InlineData("cbSensitive", "6", "btnSetSensitive", "70 00 06", "灵敏度为 6", "tbReadSensertive", "6")]
         [InlineData("tbDelay", "600", "btnSetDelay", "67 02 58", "延时为 600 秒", "tbReadDelay", "600 秒")]
-        [InlineData("cbEableLux", "禁用", "btnSetLux", "6B 00 02", "光感被设置为 禁用", "tbReadEableLux", "禁用")]
+        [InlineData("cbEnableLux", "禁用", "btnSetLux", "6B 00 02", "光感被设置为 禁用", "tbReadEnableLux", "禁用")]
         [InlineData("tbMaxLux", "1500", "btnSetMaxLux", "68 05 DC", "照度阈值为 1500 Lux", "tbReadMaxLux", "1500 Lux")]
         public void A_write_goes_out_and_its_reply_is_shown(string input, string value, string button, string frame, string logged, string box, string shown)
         {

@@ -90,7 +90,7 @@ private void InitializeComponent()
  this.tbReadMaxLux = new System.Windows.Forms.TextBox();
  this.tbReadEnableLux = new System.Windows.Forms.TextBox();
  this.tbReadDelay = new System.Windows.Forms.TextBox();
- this.tbReadSensertive = new System.Windows.Forms.TextBox();
+ this.tbReadSensitive = new System.Windows.Forms.TextBox();
  this.tbReadLux = new System.Windows.Forms.TextBox();
  this.tbReadTemprature = new System.Windows.Forms.TextBox();
  this.groupBox4 = new System.Windows.Forms.GroupBox();
@@ -575,7 +575,7 @@ private void InitializeComponent()
  this.groupBox2.Controls.Add(this.tbReadMaxLux);
  this.groupBox2.Controls.Add(this.tbReadEnableLux);
  this.groupBox2.Controls.Add(this.tbReadDelay);
- this.groupBox2.Controls.Add(this.tbReadSensertive);
+ this.groupBox2.Controls.Add(this.tbReadSensitive);
  this.groupBox2.Controls.Add(this.tbReadLux);
  this.groupBox2.Controls.Add(this.tbReadTemprature);
  this.groupBox2.Location = new System.Drawing.Point(12, 141);
@@ -670,12 +670,12 @@ private void InitializeComponent()
  this.tbReadDelay.Size = new System.Drawing.Size(139, 21);
  this.tbReadDelay.TabIndex = 76;
  // 
- // tbReadSensertive
+ // tbReadSensitive
  // 
- this.tbReadSensertive.Location = new System.Drawing.Point(75, 106);
- this.tbReadSensertive.Name = "tbReadSensertive";
- this.tbReadSensertive.Size = new System.Drawing.Size(139, 21);
- this.tbReadSensertive.TabIndex = 75;
+ this.tbReadSensitive.Location = new System.Drawing.Point(75, 106);
+ this.tbReadSensitive.Name = "tbReadSensitive";
+ this.tbReadSensitive.Size = new System.Drawing.Size(139, 21);
+ this.tbReadSensitive.TabIndex = 75;
  // 
  // tbReadLux
  // 
@@ -805,7 +805,7 @@ private void InitializeComponent()
         private System.Windows.Forms.TextBox tbReadMaxLux;
         private System.Windows.Forms.TextBox tbReadEnableLux;
         private System.Windows.Forms.TextBox tbReadDelay;
-        private System.Windows.Forms.TextBox tbReadSensertive;
+        private System.Windows.Forms.TextBox tbReadSensitive;
         private System.Windows.Forms.TextBox tbReadLux;
         private System.Windows.Forms.Button btnGetStatus;
         private System.Windows.Forms.Label label20;

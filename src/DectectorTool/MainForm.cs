@@ -281,9 +281,9 @@ namespace DectectorTool
                  }
                  else if (buffer[1] == 0xac && buffer[5] == 0x00 && buffer[6] == 0x70)
                  {
-                     int sensetive = buffer[8];
-                     WriteLog("收到:探测器（ID=" + buffer[3].ToString() + "） 灵敏度为 " + sensetive.ToString());
-                     tbReadSensertive.Text = sensetive.ToString();
+                     int sensitive = buffer[8];
+                     WriteLog("收到:探测器（ID=" + buffer[3].ToString() + "） 灵敏度为 " + sensitive.ToString());
+                     tbReadSensitive.Text = sensitive.ToString();
                  }
                  else if (buffer[1] == 0xac && buffer[5] == 0x00 && buffer[6] == 0x6b)
                  {
@@ -686,7 +686,7 @@ namespace DectectorTool
             Thread.Sleep(1000);
             GetMaxLux(iTextValue);
             Thread.Sleep(1000);
-            GetSensertive(iTextValue);
+            GetSensitive(iTextValue);
             
             
         }
@@ -730,15 +730,15 @@ namespace DectectorTool
             }
         }
 
-        private void GetSensertive(int busID)
+        private void GetSensitive(int busID)
         {
-            byte[] GetSensertive = { 0x55, 0xca, 0x08, 0x00, 0x03, 0x00, 0x70, 0x00, 0x00, 0xa5, 0xb6 };
-            GetSensertive[3] = (byte)busID;
-            if (SendCommand(GetSensertive))
+            byte[] GetSensitive = { 0x55, 0xca, 0x08, 0x00, 0x03, 0x00, 0x70, 0x00, 0x00, 0xa5, 0xb6 };
+            GetSensitive[3] = (byte)busID;
+            if (SendCommand(GetSensitive))
             {
                 if (debug)
                 {
-                    WriteLog("发送:" + ToHexString(GetSensertive));
+                    WriteLog("发送:" + ToHexString(GetSensitive));
                 }
                 WriteLog("发送:获取探测器（ID=" + busID.ToString() + "）的灵敏度");
             }

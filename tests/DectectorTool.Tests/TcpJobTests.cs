@@ -68,13 +68,13 @@ namespace DectectorTool.Tests
                 Assert.Equal("25 ℃", app.Text("tbReadTemprature"));
                 Assert.Equal("启用", app.Text("tbReadEnableLux"));
                 Assert.Equal("300 Lux", app.Text("tbReadMaxLux"));
-                Assert.Equal("4", app.Text("tbReadSensertive"));
+                Assert.Equal("4", app.Text("tbReadSensitive"));
             }
         }
 
         [Theory]
         [InlineData("tbBusID2", "9", "btnSetBusID", "01 00 09", "探测器ID已被设置为 9", null, null)]
-        [InlineData("cbSensitive", "6", "btnSetSensitive", "70 00 06", "灵敏度为 6", "tbReadSensertive", "6")]
+        [InlineData("cbSensitive", "6", "btnSetSensitive", "70 00 06", "灵敏度为 6", "tbReadSensitive", "6")]
         [InlineData("tbDelay", "600", "btnSetDelay", "67 02 58", "延时为 600 秒", "tbReadDelay", "600 秒")]
         [InlineData("cbEnableLux", "禁用", "btnSetLux", "6B 00 02", "光感被设置为 禁用", "tbReadEnableLux", "禁用")]
         [InlineData("tbMaxLux", "1500", "btnSetMaxLux", "68 05 DC", "照度阈值为 1500 Lux", "tbReadMaxLux", "1500 Lux")]

@@ -61,7 +61,7 @@ private void InitializeComponent()
  this.label7 = new System.Windows.Forms.Label();
  this.tbBusID1 = new System.Windows.Forms.TextBox();
  this.label4 = new System.Windows.Forms.Label();
- this.cmbConmunicationType = new System.Windows.Forms.ComboBox();
+ this.cmbCommunicationType = new System.Windows.Forms.ComboBox();
  this.txbIPPort = new System.Windows.Forms.TextBox();
  this.label5 = new System.Windows.Forms.Label();
  this.label6 = new System.Windows.Forms.Label();
@@ -401,18 +401,18 @@ private void InitializeComponent()
  this.label4.TabIndex = 41;
  this.label4.Text = "通讯方式";
  // 
- // cmbConmunicationType
+ // cmbCommunicationType
  // 
- this.cmbConmunicationType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
- this.cmbConmunicationType.FormattingEnabled = true;
- this.cmbConmunicationType.Items.AddRange(new object[] {
+ this.cmbCommunicationType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+ this.cmbCommunicationType.FormattingEnabled = true;
+ this.cmbCommunicationType.Items.AddRange(new object[] {
             "串口",
             "TCP客户端"});
- this.cmbConmunicationType.Location = new System.Drawing.Point(65, 22);
- this.cmbConmunicationType.Name = "cmbConmunicationType";
- this.cmbConmunicationType.Size = new System.Drawing.Size(103, 20);
- this.cmbConmunicationType.TabIndex = 42;
- this.cmbConmunicationType.SelectedIndexChanged += new System.EventHandler(this.cmbConmunicationType_SelectedIndexChanged);
+ this.cmbCommunicationType.Location = new System.Drawing.Point(65, 22);
+ this.cmbCommunicationType.Name = "cmbCommunicationType";
+ this.cmbCommunicationType.Size = new System.Drawing.Size(103, 20);
+ this.cmbCommunicationType.TabIndex = 42;
+ this.cmbCommunicationType.SelectedIndexChanged += new System.EventHandler(this.cmbCommunicationType_SelectedIndexChanged);
  // 
  // txbIPPort
  // 
@@ -696,7 +696,7 @@ private void InitializeComponent()
  this.groupBox4.Controls.Add(this.label4);
  this.groupBox4.Controls.Add(this.btnOpenSerial);
  this.groupBox4.Controls.Add(this.btnCloseSerial);
- this.groupBox4.Controls.Add(this.cmbConmunicationType);
+ this.groupBox4.Controls.Add(this.cmbCommunicationType);
  this.groupBox4.Controls.Add(this.txbIPPort);
  this.groupBox4.Controls.Add(this.label5);
  this.groupBox4.Controls.Add(this.btnNetworkDisconnect);
@@ -761,7 +761,7 @@ private void InitializeComponent()
         public System.Windows.Forms.Button btnOpenSerial;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.ComboBox cmbConmunicationType;
+        private System.Windows.Forms.ComboBox cmbCommunicationType;
         private System.Windows.Forms.TextBox txbIPPort;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label6;

@@ -48,7 +48,7 @@ namespace DectectorTool
             btnOpenSerial.Enabled = false;        //初始状态时串口打开和关闭按钮均失能
             btnCloseSerial.Enabled = false;
 
-            cmbConmunicationType.SelectedIndex = 1;
+            cmbCommunicationType.SelectedIndex = 1;
             cmbPanelType.SelectedIndex = 0;
 
             if (sp.IsOpen)
@@ -389,7 +389,7 @@ namespace DectectorTool
             byte[] sendData = { 0x55, 0xca, 0x08, 0xff, 0x03, 0x00, 0x16, 0x00, 0x00, 0xa5, 0xb6 };
             sendData[3] = (byte)iTextValue;
 
-            if (cmbConmunicationType.SelectedIndex == 1) //网络
+            if (cmbCommunicationType.SelectedIndex == 1) //网络
             {
                 if ((clientSocket != null) && clientSocket.Connected)
                 {
@@ -439,7 +439,7 @@ namespace DectectorTool
         #endregion
 
         #region 网口
-        private void cmbConmunicationType_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbCommunicationType_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!btnOpenSerial.Enabled && btnCloseSerial.Enabled)
             {
@@ -452,7 +452,7 @@ namespace DectectorTool
                 return;
             }
 
-            if (cmbConmunicationType.SelectedIndex == 0)    //串口
+            if (cmbCommunicationType.SelectedIndex == 0)    //串口
             {
                 txbIP.Enabled = false;
                 txbIPPort.Enabled = false;
@@ -662,12 +662,12 @@ namespace DectectorTool
                 return;
             }
 
-            if ((cmbConmunicationType.SelectedIndex == 0) && (sp.IsOpen == false)) //串口
+            if ((cmbCommunicationType.SelectedIndex == 0) && (sp.IsOpen == false)) //串口
             {
                 MessageBox.Show("请先打开串口");
                 return;
             }
-            else if (cmbConmunicationType.SelectedIndex == 1)  //网口
+            else if (cmbCommunicationType.SelectedIndex == 1)  //网口
             {
                 if ((clientSocket == null) || (clientSocket.Connected == false))
                 {
@@ -779,7 +779,7 @@ namespace DectectorTool
         private bool SendCommand(byte[] command)
         {
             bool result = false;
-            if (cmbConmunicationType.SelectedIndex == 0)    //串口
+            if (cmbCommunicationType.SelectedIndex == 0)    //串口
             {
                 if (sp.IsOpen)
                 {
@@ -792,7 +792,7 @@ namespace DectectorTool
                 }
 
             }
-            if (cmbConmunicationType.SelectedIndex == 1)    //网络
+            if (cmbCommunicationType.SelectedIndex == 1)    //网络
             {
                 if ((clientSocket != null) && clientSocket.Connected)
                 {

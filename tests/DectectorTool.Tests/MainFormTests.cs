@@ -13,7 +13,7 @@ namespace DectectorTool.Tests
             using (App app = new App())
             {
                 Assert.NotNull(app.Ui(() => app.Form.Icon));
-                Assert.Equal("TCP客户端", app.Text("cmbConmunicationType"));
+                Assert.Equal("TCP客户端", app.Text("cmbCommunicationType"));
                 Assert.Equal("NV4550BX", app.Text("cmbPanelType"));
                 Assert.True(app.Enabled("btnNetworkConnect"));
                 Assert.False(app.Enabled("btnNetworkDisconnect"));
@@ -27,7 +27,7 @@ namespace DectectorTool.Tests
         {
             using (App app = new App())
             {
-                app.Set("cmbConmunicationType", "串口");
+                app.Set("cmbCommunicationType", "串口");
 
                 Assert.True(app.Enabled("btnOpenSerial"));
                 Assert.False(app.Enabled("btnNetworkConnect"));

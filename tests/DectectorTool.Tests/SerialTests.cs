@@ -13,7 +13,7 @@ namespace DectectorTool.Tests
     {
         private static void ChoosePort(App app, string name)
         {
-            app.Set("cmbConmunicationType", "串口");
+            app.Set("cmbCommunicationType", "串口");
             Form dialog = app.Open(() => app.Menu("设置", "串口"));
             app.Set("cmbPortName", name, dialog);
             app.Click("btnOK", dialog);

@@ -27,7 +27,7 @@ namespace DectectorTool.Tests
                 Assert.True(App.Wait(() => app.Enabled("btnNetworkDisconnect")));
                 Assert.False(app.Enabled("btnNetworkConnect"));
                 Assert.False(app.ChangedOffThread);
-                Assert.Equal("请先关闭网口", app.Message(() => app.Set("cmbConmunicationType", "串口")));
+                Assert.Equal("请先关闭网口", app.Message(() => app.Set("cmbCommunicationType", "串口")));
 
                 app.Click("btnNetworkDisconnect");
 

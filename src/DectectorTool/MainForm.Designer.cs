@@ -92,7 +92,7 @@ private void InitializeComponent()
  this.tbReadDelay = new System.Windows.Forms.TextBox();
  this.tbReadSensitive = new System.Windows.Forms.TextBox();
  this.tbReadLux = new System.Windows.Forms.TextBox();
- this.tbReadTemprature = new System.Windows.Forms.TextBox();
+ this.tbReadTemperature = new System.Windows.Forms.TextBox();
  this.groupBox4 = new System.Windows.Forms.GroupBox();
  this.groupBox1.SuspendLayout();
  this.menuStrip1.SuspendLayout();
@@ -577,7 +577,7 @@ private void InitializeComponent()
  this.groupBox2.Controls.Add(this.tbReadDelay);
  this.groupBox2.Controls.Add(this.tbReadSensitive);
  this.groupBox2.Controls.Add(this.tbReadLux);
- this.groupBox2.Controls.Add(this.tbReadTemprature);
+ this.groupBox2.Controls.Add(this.tbReadTemperature);
  this.groupBox2.Location = new System.Drawing.Point(12, 141);
  this.groupBox2.Name = "groupBox2";
  this.groupBox2.Size = new System.Drawing.Size(479, 207);
@@ -684,12 +684,12 @@ private void InitializeComponent()
  this.tbReadLux.Size = new System.Drawing.Size(139, 21);
  this.tbReadLux.TabIndex = 74;
  // 
- // tbReadTemprature
+ // tbReadTemperature
  // 
- this.tbReadTemprature.Location = new System.Drawing.Point(75, 27);
- this.tbReadTemprature.Name = "tbReadTemprature";
- this.tbReadTemprature.Size = new System.Drawing.Size(139, 21);
- this.tbReadTemprature.TabIndex = 73;
+ this.tbReadTemperature.Location = new System.Drawing.Point(75, 27);
+ this.tbReadTemperature.Name = "tbReadTemperature";
+ this.tbReadTemperature.Size = new System.Drawing.Size(139, 21);
+ this.tbReadTemperature.TabIndex = 73;
  // 
  // groupBox4
  // 
@@ -801,7 +801,7 @@ private void InitializeComponent()
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.TextBox tbReadTemprature;
+        private System.Windows.Forms.TextBox tbReadTemperature;
         private System.Windows.Forms.TextBox tbReadMaxLux;
         private System.Windows.Forms.TextBox tbReadEnableLux;
         private System.Windows.Forms.TextBox tbReadDelay;

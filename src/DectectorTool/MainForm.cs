@@ -226,9 +226,9 @@ namespace DectectorTool
                 }
                 else if (buffer[5] == 0x00 && buffer[6] == 0x16)
                 {
-                    double temprature = Math.Round((buffer[7] * 256 + buffer[8]) / 100.0, 2);
-                    WriteLog("探测器ID:" + busID + ", 温度:" + temprature.ToString() + " ℃");
-                    tbReadTemprature.Text = temprature.ToString() + " ℃";
+                    double temperature = Math.Round((buffer[7] * 256 + buffer[8]) / 100.0, 2);
+                    WriteLog("探测器ID:" + busID + ", 温度:" + temperature.ToString() + " ℃");
+                    tbReadTemperature.Text = temperature.ToString() + " ℃";
                 }
                 else if (buffer[5] == 0x00 && buffer[6] == 0x11)
                 {
@@ -680,7 +680,7 @@ namespace DectectorTool
             Thread.Sleep(1000);
             GetLux(iTextValue);
             Thread.Sleep(1000);
-            GetTemprature(iTextValue);
+            GetTemperature(iTextValue);
             Thread.Sleep(1000);
             GetLuxStatus(iTextValue);
             Thread.Sleep(1000);
@@ -690,15 +690,15 @@ namespace DectectorTool
             
             
         }
-        private void GetTemprature(int busID)
+        private void GetTemperature(int busID)
         {
-            byte[] GetTemprature = { 0x55, 0xca, 0x08, 0x00, 0x03, 0x00, 0x16, 0x00, 0x00, 0xa5, 0xb6 };
-            GetTemprature[3] = (byte)busID;
-            if (SendCommand(GetTemprature))
+            byte[] GetTemperature = { 0x55, 0xca, 0x08, 0x00, 0x03, 0x00, 0x16, 0x00, 0x00, 0xa5, 0xb6 };
+            GetTemperature[3] = (byte)busID;
+            if (SendCommand(GetTemperature))
             {
                 if (debug)
                 {
-                    WriteLog("发送:" + ToHexString(GetTemprature));
+                    WriteLog("发送:" + ToHexString(GetTemperature));
                 }
                 WriteLog("发送:获取探测器（ID=" + busID.ToString() + "）的温度");
             }

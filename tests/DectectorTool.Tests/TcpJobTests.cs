@@ -65,7 +65,7 @@ namespace DectectorTool.Tests
                 app.WaitLog("灵敏度为 4");
                 Assert.Equal("30 秒", app.Text("tbReadDelay"));
                 Assert.Equal("120 lux", app.Text("tbReadLux"));
-                Assert.Equal("25 ℃", app.Text("tbReadTemprature"));
+                Assert.Equal("25 ℃", app.Text("tbReadTemperature"));
                 Assert.Equal("启用", app.Text("tbReadEnableLux"));
                 Assert.Equal("300 Lux", app.Text("tbReadMaxLux"));
                 Assert.Equal("4", app.Text("tbReadSensitive"));
@@ -131,7 +131,7 @@ namespace DectectorTool.Tests
                 app.WaitLog("探测器ID:7, 照度:345 lux");
                 gateway.Report("7 16 2150");
                 app.WaitLog("探测器ID:7, 温度:21.5 ℃");
-                Assert.Equal("21.5 ℃", app.Text("tbReadTemprature"));
+                Assert.Equal("21.5 ℃", app.Text("tbReadTemperature"));
             }
         }
 

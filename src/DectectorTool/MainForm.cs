@@ -553,7 +553,7 @@ namespace DectectorTool
                 try
                 {
                     WriteLog("连接TCP服务端成功");
-                    clientSocket.BeginReceive(SocketBuffer, 0, SocketBuffer.Length, SocketFlags.None, new AsyncCallback(RecievedComplete), clientSocket);
+                    clientSocket.BeginReceive(SocketBuffer, 0, SocketBuffer.Length, SocketFlags.None, new AsyncCallback(ReceivedComplete), clientSocket);
                 }
                 catch (Exception excp)
                 {
@@ -572,14 +572,14 @@ namespace DectectorTool
             }
         }
 
-        public void RecievedComplete(IAsyncResult ar)
+        public void ReceivedComplete(IAsyncResult ar)
         {
             try
             {
                 if (clientSocket.Connected)
                 {
-                    int recieveLength = clientSocket.EndReceive(ar);    //接收长度
-                    if (recieveLength == 0)    //网关已断开连接
+                    int receiveLength = clientSocket.EndReceive(ar);    //接收长度
+                    if (receiveLength == 0)    //网关已断开连接
                     {
                         BeginInvoke(new Action(() =>
                         {
@@ -591,8 +591,8 @@ namespace DectectorTool
                         }));
                         return;
                     }
-                    byte[] buf = new byte[recieveLength];
-                    for (int i = 0; i < recieveLength; i++)
+                    byte[] buf = new byte[receiveLength];
+                    for (int i = 0; i < receiveLength; i++)
                     {
                         buf[i] = SocketBuffer[i];
                     }
@@ -603,8 +603,8 @@ namespace DectectorTool
                     if (debug)
                         WriteLog("收到:" + ToHexString(buf));
 
-                    AppendBufToRAMBuffer(buf, recieveLength);
-                    clientSocket.BeginReceive(SocketBuffer, 0, SocketBuffer.Length, SocketFlags.None, new AsyncCallback(RecievedComplete), clientSocket);
+                    AppendBufToRAMBuffer(buf, receiveLength);
+                    clientSocket.BeginReceive(SocketBuffer, 0, SocketBuffer.Length, SocketFlags.None, new AsyncCallback(ReceivedComplete), clientSocket);
 
                 }
             }

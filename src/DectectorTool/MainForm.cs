@@ -759,13 +759,13 @@ namespace DectectorTool
         }
         private void GetMaxLux(int busID)
         {
-            byte[] GetMaxlux = { 0x55, 0xca, 0x08, 0x00, 0x03, 0x00, 0x68, 0x00, 0x00, 0xa5, 0xb6 };
-            GetMaxlux[3] = (byte)busID;
-            if (SendCommand(GetMaxlux))
+            byte[] GetMaxLux = { 0x55, 0xca, 0x08, 0x00, 0x03, 0x00, 0x68, 0x00, 0x00, 0xa5, 0xb6 };
+            GetMaxLux[3] = (byte)busID;
+            if (SendCommand(GetMaxLux))
             {
                 if (debug)
                 {
-                    WriteLog("发送:" + ToHexString(GetMaxlux));
+                    WriteLog("发送:" + ToHexString(GetMaxLux));
                 }
                 WriteLog("发送:获取探测器（ID=" + busID.ToString() + "）的照度阈值");
             }

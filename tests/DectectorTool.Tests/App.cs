@@ -52,7 +52,7 @@ namespace DectectorTool.Tests
         /// <summary>Runs on the window's thread; fails, rather than hangs, when something there waits for ever (an unexpected message box).</summary>
         public T Ui<T>(Func<T> function)
         {
-            if (!Form.InvokeRequired)
+            if (Thread.CurrentThread == thread)
                 return function();
             IAsyncResult done = Form.BeginInvoke(function);
             if (!done.AsyncWaitHandle.WaitOne(20000))
